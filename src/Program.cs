@@ -28,9 +28,10 @@ namespace RegisterProgram
             }
             catch(Exception x)
             {
-                // Only the stack trace is printed, not the exception message, and the process
-                // still exits normally.
+                // The message and the stack trace are printed, and the process exits with 1.
+                Console.WriteLine(x.Message);
                 Console.WriteLine(x.StackTrace);
+                Environment.ExitCode = 1;
             }
             
         }

@@ -8,6 +8,6 @@ v=$(tr -d '\n' < "$d/ClassesRoot/*/shell/open with notepad/command/values.xml")
 [[ -z $o && $v == *'name=""type="string">notepad %1<'* ]]; ok register
 o=$(MONO_REGISTRY_PATH=$d mono $exe "Open With CMD")
 [[ $o == "RegisterProgram <path> <target>"* && $(ls "$d/ClassesRoot/*/shell") == "open with notepad" ]]; ok usage
-touch $d/plain; o=$(MONO_REGISTRY_PATH=$d/plain mono $exe a b)
-[[ $o == *MainLib.NMRegister.ContextMenu* ]]; ok error
+touch $d/plain; o=$(MONO_REGISTRY_PATH=$d/plain mono $exe a b); r=$?
+[[ $r = 1 && $o == *plain*MainLib.NMRegister.ContextMenu* ]]; ok error
 echo "$p passed, $f failed"; [ $f = 0 ]
